@@ -1,4 +1,4 @@
-// Stands in for the host program's data connection: runs SQL on the SQLite file named by SPI_DB.
+// Stand-in for the host's data connection: runs SQL on the SQLite file named by SPI_DB.
 using System;
 using System.Data;
 using System.Data.Common;
