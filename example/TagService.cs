@@ -6,11 +6,10 @@ namespace SPIExternalService
 	public class TagService : spiExtendedService
 	{
 		public string sSQL;
-		long lErr;
 		string sErr = "";
 
 		public string ErrDesc() { return sErr; }
-		public long ErrCode() { return lErr; }
+		public long ErrCode() { return sErr == "" ? 0 : 1; }
 
 		public bool CustomValidation(string AttrName, string AttrValue, bool AttrModified, string ItemType, string PrimaryAttr, string PrimaryValue, long LowerPBSID)
 		{
@@ -21,8 +20,7 @@ namespace SPIExternalService
 				foreach (DataRow dr in new spiTransaction().ExecuteImmediate(sSQL).Tables[0].Rows)
 					if (AttrValue == dr[0].ToString())
 						sErr = AttrValue + " is in use";
-			lErr = sErr == "" ? 0 : 1;
-			return lErr == 0;
+			return sErr == "";
 		}
 
 		public CalcReturnInfo CustomCalculation(ParmInfo param)
